@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class Follow : MonoBehaviour
 {
+    public GameObject objTarget;
+    public Vector3 v3Pos;
+    public int iSmooth;
+
     public Follow() => iSmooth = 1;
     // Start is called before the first frame update
     void Start()

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class PushPlayer : MonoBehaviour
 {
+    public float fInclination;
+    public int iPushForce;
+    private Vector3 currentEulerAngles;
+    private Rigidbody rb;
+
     public PushPlayer()
     {
         fInclination = 0.0f;

@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class Run : MonoBehaviour
 {
+    public int iPushForce, iTurnForce, iTiltAngle;
+    private bool bForward, bTurnRight, bTurnLeft, bTiltRight, bTiltLeft;
+    private float fTilt;
+    private Vector3 currentEulerAngles;
+    private Rigidbody rb;
+
 	public Run()
 	{
         iPushForce = 10;

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class Tilt : MonoBehaviour
 {
+    public int iTiltAngle;
+    private bool bTiltRight, bTiltLeft;
+    private float fTilt;
+    private Vector3 currentEulerAngles;
+
 	public Tilt()
 	{
         iTiltAngle = 30;

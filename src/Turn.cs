@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class Turn : MonoBehaviour
 {
+    public int iTurnForce;
+    private bool bTurnRight, bTurnLeft;
+    private Vector3 currentEulerAngles;
+
     public Turn()
     {
         iTurnForce = 10;

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class TurnTilt : MonoBehaviour
 {
+    public int iTurnForce, iTiltAngle;
+    private bool bTurnRight, bTurnLeft, bTiltRight, bTiltLeft;
+    private float fTilt;
+    private Vector3 currentEulerAngles;
+
     public TurnTilt()
     {
         iTurnForce = 10;
