@@ -80,7 +80,8 @@ namespace UnityEngine
         private static float Degrees(float radians)
         {
             float degrees = radians * 180 / MathF.PI % 360;
-            return degrees < 0 ? (degrees + 360) % 360 : degrees;
+            // Abs turns -0 into 0.
+            return degrees < 0 ? (degrees + 360) % 360 : Math.Abs(degrees);
         }
     }
 }
