@@ -24,7 +24,7 @@ namespace UnityEngine
 
     public class Component
     {
-        public GameObject gameObject { get; internal set; }
+        internal GameObject gameObject;
         public Transform transform => gameObject.transform;
 
         public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
