@@ -79,7 +79,7 @@ public class JobTests
     {
         var car = new GameObject();
         car.AddComponent<Rigidbody>();
-        var push = car.AddComponent<PushPlayer>();
+        car.AddComponent<PushPlayer>();
         car.transform.eulerAngles = new Vector3(0, 90, 0);
         Frames(30, KeyCode.UpArrow);
         // One push of force 1 gives 0.02 units a second, so 30 frames move 30 * 0.0004.
