@@ -47,9 +47,9 @@ public partial class Run : MonoBehaviour
         //Push forward
         if (bForward)
         {
-            // The force is applied every frame while Up is held and follows the vehicle's own
-            // facing.
-            rb.AddForce(transform.forward * iPushForce);
+            // Each frame while Up is held pushes for that frame's time, so the speed gained does not
+            // grow with the frame rate. The push follows the vehicle's own facing.
+            rb.AddForce(transform.forward * iPushForce * Time.deltaTime, ForceMode.Impulse);
 
         }
 

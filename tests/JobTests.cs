@@ -72,6 +72,13 @@ public class JobTests
         Frames(1);
         Assert.Equal(2 * step, car.transform.position.x - x, 1e-4);
         Assert.Equal(0, car.transform.position.z, 1e-3);
+        // Another second of Up at twice the frame rate adds the same speed again.
+        for (int i = 0; i < 100; i++)
+            Engine.Step(0.01f, KeyCode.UpArrow);
+        Frames(1);
+        x = car.transform.position.x;
+        Frames(1);
+        Assert.Equal(2 * step, car.transform.position.x - x, 1e-3);
     }
 
     [Fact]

@@ -7,9 +7,14 @@ namespace UnityEngine
 {
     public enum KeyCode { UpArrow, LeftArrow, RightArrow }
 
+    public enum ForceMode { Force, Impulse }
+
     public static class Time
     {
         public static float deltaTime { get; internal set; }
+
+        // Rigid bodies move in steps of this length, whatever the frame rate.
+        internal const float fixedDeltaTime = 0.02f;
     }
 
     public static class Input

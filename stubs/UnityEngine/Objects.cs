@@ -37,16 +37,27 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        private Vector3 velocity, force;
+        private Vector3 velocity, force, impulse;
+        private float time;
 
-        public void AddForce(Vector3 force) => this.force += force;
+        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
+        {
+            if (mode == ForceMode.Impulse)
+                impulse += force;
+            else
+                this.force += force;
+        }
 
-        // Mass 1, no gravity, drag or collisions.
+        // Mass 1, no gravity, drag or collisions. What is added between two fixed steps acts at the
+        // next one.
         internal void Move(float deltaTime)
         {
-            velocity += force * deltaTime;
-            force = new Vector3();
-            transform.position += velocity * deltaTime;
+            for (time += deltaTime; time >= Time.fixedDeltaTime; time -= Time.fixedDeltaTime)
+            {
+                velocity += force * Time.fixedDeltaTime + impulse;
+                force = impulse = new Vector3();
+                transform.position += velocity * Time.fixedDeltaTime;
+            }
         }
     }
 
