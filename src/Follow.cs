@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Follow : MonoBehaviour
+public class Follow : MonoBehaviour
 {
     public GameObject objTarget;
     public Vector3 v3Pos;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PushPlayer : MonoBehaviour
+public class PushPlayer : MonoBehaviour
 {
     public float fInclination;
     public int iPushForce;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Run : MonoBehaviour
+public class Run : MonoBehaviour
 {
     public int iPushForce, iTurnForce, iTiltAngle;
     private bool bForward, bTurnRight, bTurnLeft, bTiltRight, bTiltLeft;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Tilt : MonoBehaviour
+public class Tilt : MonoBehaviour
 {
     public int iTiltAngle;
     private bool bTiltRight, bTiltLeft;

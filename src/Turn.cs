@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Turn : MonoBehaviour
+public class Turn : MonoBehaviour
 {
     public int iTurnForce;
     private bool bTurnRight, bTurnLeft;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class TurnTilt : MonoBehaviour
+public class TurnTilt : MonoBehaviour
 {
     public int iTurnForce, iTiltAngle;
     private bool bTurnRight, bTurnLeft, bTiltRight, bTiltLeft;
